@@ -14,7 +14,6 @@ namespace torlaRel
         [STAThread]
         static void Main()
         {
-            Application.EnableVisualStyles();
             Application.Run(CreateMainForm());
         }
 

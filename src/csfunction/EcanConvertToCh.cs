@@ -91,7 +91,7 @@ namespace torlaRel.csfunction {
             foreach (char c in text)
             {
                 int i = IndexOf(c);
-                if (i < 0) result.Append(c); else result.Append(spells[i]);
+                result.Append(i < 0 ? c.ToString() : spells[i]);
             }
             return result.ToString();
         }
