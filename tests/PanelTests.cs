@@ -93,6 +93,43 @@ namespace torlaRel.Tests
         }
 
         [Fact]
+        public void SearchWithoutTargetStillCountsTheSource()
+        {
+            Files(source, "a.html");
+            Search();
+            Find<TextBox>("txtnew").Text = "";
+            Find<Button>("btnso").PerformClick();
+            Assert.Equal("1", Find<TextBox>("txtcount").Text);
+            WaitForLog("成功获取文件源目录文件1个");
+        }
+
+        [Fact]
+        public void MoveSkipsAFileAlreadyAtTheTarget()
+        {
+            Files(source, "a.html", "b.html");
+            File.WriteAllText(Path.Combine(target, "a.html"), "kept");
+            Search();
+            Move(DialogResult.Yes);
+            WaitForLog("移动失败：" + Path.Combine(target, "a.html"));
+            WaitForLog("成功移动到：" + Path.Combine(target, "b.html"));
+            Assert.Equal("kept", File.ReadAllText(Path.Combine(target, "a.html")));
+            Assert.True(File.Exists(Path.Combine(source, "a.html")));
+        }
+
+        [Fact]
+        public void MoveErrorIsLoggedAfterTheStepThatFailed()
+        {
+            Files(source, "a.html");
+            Search();
+            Find<TextBox>("txtnew").Text = Path.Combine(target, "missing");
+            Move(DialogResult.Yes);
+            // The worker finishes while this thread leaves the log unpumped.
+            Thread.Sleep(500);
+            WaitForLog("Could not find");
+            Assert.Contains("正在移动：", Log.Substring(0, Log.IndexOf("Could not find")));
+        }
+
+        [Fact]
         public void AnsweringNoMovesNothing()
         {
             Files(source, "a.html");

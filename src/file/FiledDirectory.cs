@@ -90,23 +90,32 @@ namespace torlaRel.file
         private void btnso_Click(object sender, EventArgs e)
         {
             // GetFiles returns matches from the top folder only. The pattern is trimmed, but the
-            // source path is used as typed.
-            this.dirsold = System.IO.Directory.GetFiles(this.txtold.Text, this.txtso.Text.Trim());
-            base.BeginInvoke(this.dgvSetRichTextBox, new object[] { "成功获取文件源目录文件" + this.dirsold.Length + "个" });
-            this.txtcount.Text = this.dirsold.Length.ToString();
-            this.dirsnew = System.IO.Directory.GetFiles(this.txtnew.Text.Trim(), this.txtso.Text.Trim());
-            base.BeginInvoke(this.dgvSetRichTextBox, new object[] { "成功获取文件目标目录文件" + this.dirsnew.Length + "个" });
+            // source path is used as typed. A folder box left empty, or a folder that does not
+            // exist, ends the search with its error in the log.
+            try
+            {
+                this.dirsold = System.IO.Directory.GetFiles(this.txtold.Text, this.txtso.Text.Trim());
+                base.BeginInvoke(this.dgvSetRichTextBox, new object[] { "成功获取文件源目录文件" + this.dirsold.Length + "个" });
+                this.txtcount.Text = this.dirsold.Length.ToString();
+                this.dirsnew = System.IO.Directory.GetFiles(this.txtnew.Text.Trim(), this.txtso.Text.Trim());
+                base.BeginInvoke(this.dgvSetRichTextBox, new object[] { "成功获取文件目标目录文件" + this.dirsnew.Length + "个" });
+            }
+            catch (Exception exception)
+            {
+                base.BeginInvoke(this.dgvSetRichTextBox, new object[] { exception.Message });
+            }
         }
 
         /// <summary>
-        /// Returns false and moves nothing when a directory already exists at strnew. Other move
-        /// errors propagate to the caller.
+        /// Moves the file strold to strnew, also to another drive. Returns false and moves nothing
+        /// when a file or directory already exists at strnew. Other move errors propagate to the
+        /// caller.
         /// </summary>
         public static bool DirMove(string strold, string strnew)
         {
-            if (!System.IO.Directory.Exists(strnew))
+            if (!System.IO.Directory.Exists(strnew) && !System.IO.File.Exists(strnew))
             {
-                System.IO.Directory.Move(strold, strnew);
+                System.IO.File.Move(strold, strnew);
                 return true;
             }
             return false;
@@ -152,7 +161,7 @@ namespace torlaRel.file
                     }
                     catch (Exception exception)
                     {
-                        this.dgvSetRichTextBox.Invoke(exception.Message);
+                        base.BeginInvoke(this.dgvSetRichTextBox, new object[] { exception.Message });
                     }
                 });
                 thread.Start();
