@@ -41,9 +41,8 @@ namespace torlaRel.file
             try
             {
                 this.richTextBox1.AppendText(msg + "\r\n");
-                // 0x1388 is 5000 characters. Once the log grows past that, it is cleared instead
-                // of scrolled.
-                if (this.richTextBox1.Text.Length > 0x1388)
+                // Once the log grows past 5000 characters, it is cleared instead of scrolled.
+                if (this.richTextBox1.Text.Length > 5000)
                 {
                     this.richTextBox1.Text = "";
                 }
@@ -207,9 +206,9 @@ namespace torlaRel.file
             this.richTextBox1 = new RichTextBox();
             this.panel1.SuspendLayout();
             base.SuspendLayout();
-            this.btnold.Location = new Point(0x11e, 14);
+            this.btnold.Location = new Point(286, 14);
             this.btnold.Name = "btnold";
-            this.btnold.Size = new Size(0x4b, 0x17);
+            this.btnold.Size = new Size(75, 23);
             this.btnold.TabIndex = 0;
             this.btnold.Text = "选择";
             this.btnold.UseVisualStyleBackColor = true;
@@ -234,75 +233,75 @@ namespace torlaRel.file
             this.panel1.Size = new Size(750, 100);
             this.panel1.TabIndex = 1;
             this.label1.AutoSize = true;
-            this.label1.Location = new Point(0x1a, 0x13);
+            this.label1.Location = new Point(26, 19);
             this.label1.Name = "label1";
-            this.label1.Size = new Size(0x35, 12);
+            this.label1.Size = new Size(53, 12);
             this.label1.TabIndex = 2;
             this.label1.Text = "源目录：";
-            this.txtold.Location = new Point(0x52, 0x10);
+            this.txtold.Location = new Point(82, 16);
             this.txtold.Name = "txtold";
-            this.txtold.Size = new Size(0xc6, 0x15);
+            this.txtold.Size = new Size(198, 21);
             this.txtold.TabIndex = 3;
-            this.txtnew.Location = new Point(0x52, 0x38);
+            this.txtnew.Location = new Point(82, 56);
             this.txtnew.Name = "txtnew";
-            this.txtnew.Size = new Size(0xc6, 0x15);
+            this.txtnew.Size = new Size(198, 21);
             this.txtnew.TabIndex = 6;
             this.label2.AutoSize = true;
-            this.label2.Location = new Point(0x11, 0x3b);
+            this.label2.Location = new Point(17, 59);
             this.label2.Name = "label2";
-            this.label2.Size = new Size(0x41, 12);
+            this.label2.Size = new Size(65, 12);
             this.label2.TabIndex = 5;
             this.label2.Text = "目标目录：";
-            this.btnnew.Location = new Point(0x11e, 0x36);
+            this.btnnew.Location = new Point(286, 54);
             this.btnnew.Name = "btnnew";
-            this.btnnew.Size = new Size(0x4b, 0x17);
+            this.btnnew.Size = new Size(75, 23);
             this.btnnew.TabIndex = 4;
             this.btnnew.Text = "选择";
             this.btnnew.UseVisualStyleBackColor = true;
             this.btnnew.Click += new EventHandler(this.btnnew_Click);
-            this.txtso.Location = new Point(0x1b6, 0x10);
+            this.txtso.Location = new Point(438, 16);
             this.txtso.Name = "txtso";
-            this.txtso.Size = new Size(0x7b, 0x15);
+            this.txtso.Size = new Size(123, 21);
             this.txtso.TabIndex = 7;
             this.txtso.Text = "*.html";
             this.label3.AutoSize = true;
-            this.label3.Location = new Point(0x169, 0x13);
+            this.label3.Location = new Point(361, 19);
             this.label3.Name = "label3";
-            this.label3.Size = new Size(0x41, 12);
+            this.label3.Size = new Size(65, 12);
             this.label3.TabIndex = 8;
             this.label3.Text = "搜索正则：";
             this.label4.AutoSize = true;
-            this.label4.Location = new Point(0x169, 0x3b);
+            this.label4.Location = new Point(361, 59);
             this.label4.Name = "label4";
-            this.label4.Size = new Size(0x41, 12);
+            this.label4.Size = new Size(65, 12);
             this.label4.TabIndex = 10;
             this.label4.Text = "总计文件：";
-            this.txtcount.Location = new Point(0x1b6, 0x38);
+            this.txtcount.Location = new Point(438, 56);
             this.txtcount.Name = "txtcount";
             this.txtcount.ReadOnly = true;
-            this.txtcount.Size = new Size(0x7b, 0x15);
+            this.txtcount.Size = new Size(123, 21);
             this.txtcount.TabIndex = 9;
             this.label5.AutoSize = true;
-            this.label5.Location = new Point(0x23f, 60);
+            this.label5.Location = new Point(575, 60);
             this.label5.Name = "label5";
-            this.label5.Size = new Size(0x35, 12);
+            this.label5.Size = new Size(53, 12);
             this.label5.TabIndex = 12;
             this.label5.Text = "移动数：";
-            this.txtmax.Location = new Point(0x273, 0x38);
+            this.txtmax.Location = new Point(627, 56);
             this.txtmax.Name = "txtmax";
-            this.txtmax.Size = new Size(0x65, 0x15);
+            this.txtmax.Size = new Size(101, 21);
             this.txtmax.TabIndex = 11;
             this.txtmax.Text = "100";
-            this.btnso.Location = new Point(0x241, 14);
+            this.btnso.Location = new Point(577, 14);
             this.btnso.Name = "btnso";
-            this.btnso.Size = new Size(0x4b, 0x17);
+            this.btnso.Size = new Size(75, 23);
             this.btnso.TabIndex = 13;
             this.btnso.Text = "搜索";
             this.btnso.UseVisualStyleBackColor = true;
             this.btnso.Click += new EventHandler(this.btnso_Click);
-            this.btnmove.Location = new Point(0x2a0, 14);
+            this.btnmove.Location = new Point(672, 14);
             this.btnmove.Name = "btnmove";
-            this.btnmove.Size = new Size(0x4b, 0x17);
+            this.btnmove.Size = new Size(75, 23);
             this.btnmove.TabIndex = 5;
             this.btnmove.Text = "移动";
             this.btnmove.UseVisualStyleBackColor = true;
@@ -310,7 +309,7 @@ namespace torlaRel.file
             this.richTextBox1.Dock = DockStyle.Fill;
             this.richTextBox1.Location = new Point(0, 100);
             this.richTextBox1.Name = "richTextBox1";
-            this.richTextBox1.Size = new Size(750, 0x18a);
+            this.richTextBox1.Size = new Size(750, 394);
             this.richTextBox1.TabIndex = 2;
             this.richTextBox1.Text = "";
             base.AutoScaleDimensions = new SizeF(6f, 12f);
@@ -318,7 +317,7 @@ namespace torlaRel.file
             base.Controls.Add(this.richTextBox1);
             base.Controls.Add(this.panel1);
             base.Name = "FiledDirectory";
-            base.Size = new Size(750, 0x1ee);
+            base.Size = new Size(750, 494);
             base.Load += new EventHandler(this.FiledDirectory_Load);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
