@@ -131,14 +131,14 @@ namespace torlaRel.file
                     {
                         // Text that is not a number throws here. The catch below logs the message
                         // and no files are moved.
-                        int num = Convert.ToInt32(this.txtmax.Text.Trim());
+                        int max = Convert.ToInt32(this.txtmax.Text.Trim());
                         // dirsold is null until a search has run. Moving before searching throws,
                         // and the exception is logged by the catch below.
                         for (int i = 0; i < this.dirsold.Length; i++)
                         {
-                            // The limit is checked before each move, so at most num files move. A
+                            // The limit is checked before each move, so at most max files move. A
                             // limit of 0 or less moves nothing.
-                            if (i >= num)
+                            if (i >= max)
                             {
                                 base.BeginInvoke(this.dgvSetRichTextBox, new object[] { "达到限制移动数" });
                                 break;
