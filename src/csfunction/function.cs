@@ -42,8 +42,7 @@ namespace torlaRel.csfunction {
                 System.Text.ASCIIEncoding asciiEncoding = new System.Text.ASCIIEncoding();
                 // ASCIIEncoding turns a char above 127 into '?', so every Chinese character
                 // reports 63.
-                int intAsciiCode = (int)asciiEncoding.GetBytes(character)[0];
-                return (intAsciiCode);
+                return asciiEncoding.GetBytes(character)[0];
             }
             else
             {
